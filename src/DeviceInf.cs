@@ -163,7 +163,7 @@ namespace TweakWM6 {
                 uint mins = Seconds / 60;
                 long Minutes = mins % 60;
                 uint hours = mins / 60;
-                long Hours = hours % 60;
+                long Hours = hours;
                 m_strPowerTimeRemaining = (string)(Hours + @"h" + Minutes + @"m");
             }
         }
