@@ -164,7 +164,7 @@ namespace TweakWM6 {
                 long Minutes = mins % 60;
                 uint hours = mins / 60;
                 long Hours = hours;
-                m_strPowerTimeRemaining = (string)(Hours + @"h" + Minutes + @"m");
+                m_strPowerTimeRemaining = Hours + "h" + Minutes + "m";
             }
         }
     }
