@@ -160,10 +160,9 @@ namespace TweakWM6 {
                 // Integer division drops leftover seconds, so 5,400,000 ms becomes 5400 s, then 90
                 // min, and is stored as "1h30m".
                 uint Seconds = Ms / 1000;
-                uint mins = Seconds / 60;
-                long Minutes = mins % 60;
-                uint hours = mins / 60;
-                long Hours = hours;
+                uint TotalMinutes = Seconds / 60;
+                uint Minutes = TotalMinutes % 60;
+                uint Hours = TotalMinutes / 60;
                 m_strPowerTimeRemaining = Hours + "h" + Minutes + "m";
             }
         }
